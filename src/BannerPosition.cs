@@ -1,0 +1,13 @@
+/// <summary>
+/// Bottom holds zero, so it is the default of an unset field.
+/// </summary>
+public enum BannerPosition
+{
+	Bottom = 0,
+	Top = 1,
+	TopLeft = 2,
+	TopRight = 3,
+	BottomLeft = 4,
+	BottomRight = 5,
+	Center = 6
+}

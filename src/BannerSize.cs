@@ -1,0 +1,11 @@
+/// <summary>
+/// Banner holds zero, so default(BannerSize) is Banner.
+/// </summary>
+public enum BannerSize
+{
+	Banner = 0,
+	SmartBanner = 1,
+	MediumRectangle = 2,
+	IABBanner = 3,
+	Leaderboard = 4
+}
