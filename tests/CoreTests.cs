@@ -1,0 +1,112 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class CoreTests : SceneTest
+{
+    [Fact]
+    public void MainMenuPlaysTheIntroThenPlayLoadsTheSelection()
+    {
+        var menu = Script<mainmenu_script>();
+        Make("tyres", "strecher", "mainmenu", "play", "click_1");
+        Inactive("ambulance_back", "ambulance_front");
+        O("play").transform.localScale = new Vector3(0.2f, 0.2f, 0.2f);
+
+        Host.Run(10f);
+        Assert.Equal(0.18f, O("ambulance").transform.localPosition.y, 3);
+        Assert.Equal(-1.54f, O("nurse").transform.localPosition.x, 3);
+        Assert.Same(O("mainmenu").transform, O("strecher").transform.parent);
+        Assert.Equal(-0.86f, O("strecher").transform.localPosition.y, 3);
+        Assert.Equal(1f, O("play").transform.localScale.x, 3);
+        Assert.True(O("ambulance_back").activeSelf);
+
+        var click = O("click_1").GetComponent<AudioSource>();
+        menu.PlayButton();
+        Assert.True(click.isPlaying);
+        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void BackgroundSoundOutlivesASceneLoad()
+    {
+        Make("bg_sound", "other");
+        Add<BgSoundScript>("bg_sound");
+        Host.Frame();
+
+        SceneManager.LoadScene("2_selection_scene");
+        Assert.NotNull(GameObject.Find("bg_sound"));
+        Assert.Null(GameObject.Find("other"));
+    }
+
+    [Fact]
+    public void DraggedToolFollowsThePointerAndGoesBackOnRelease()
+    {
+        Make("tool");
+        Add<Drag1_knee>("tool");
+        O("tool").transform.position = new Vector3(1f, 1f, 0f);
+
+        Host.Press(O("tool"), new Vector3(0f, 0f, 0f));
+        Host.DragTo(new Vector3(3f, 2f, 0f));
+        Assert.Equal(4f, O("tool").transform.position.x, 3);
+        Assert.Equal(3f, O("tool").transform.position.y, 3);
+        Host.Release();
+        Assert.Equal(1f, O("tool").transform.position.x, 3);
+        Assert.Equal(1f, O("tool").transform.position.y, 3);
+    }
+
+    [Fact]
+    public void TissueShowsTheIndicatorOnlyWhileHeld()
+    {
+        Make("tissue", "tissue_white", "indicator");
+        Add<Drag>("tissue");
+        O("tissue").tag = "tissue_paper";
+        O("indicator").GetComponent<SpriteRenderer>().enabled = false;
+
+        Host.Press(O("tissue"), new Vector3(0f, 0f, 0f));
+        Assert.True(Shown("indicator"));
+        Assert.False(O("tissue_white").GetComponent<Animator>().enabled);
+        Host.Release();
+        Assert.False(Shown("indicator"));
+        Assert.True(O("tissue_white").GetComponent<Animator>().enabled);
+    }
+
+    [Fact]
+    public void ToolWhoseDragScriptIsDestroyedStaysOnRelease()
+    {
+        Make("tool");
+        Add<Drag1_heart>("tool");
+        Host.Press(O("tool"), new Vector3(0f, 0f, 0f));
+        Host.DragTo(new Vector3(2f, 5f, 0f));
+
+        Object.Destroy(O("tool").GetComponent<Drag1_heart>());
+        Host.Frame();
+        Host.Release();
+        Assert.Equal(5f, O("tool").transform.position.y, 3);
+    }
+
+    [Fact]
+    public void TypedWordsHandTheStoryOverToTheCheckup()
+    {
+        var mom = Script<mom_operation_script>();
+        Make("pain_s", "Canvas", "dr_lips", "voice_text", "temp_button", "words");
+        Inactive("checkup_scene", "checkup_canvas");
+        O("temp_button").GetComponent<Button>().enabled = false;
+        var words = O("words").AddComponent<PlayingText_mom>();
+        words.message = new[] { "Ow" };
+        words.myText = O("words").GetComponent<Text>();
+
+        Host.Run(0.15f);
+        Assert.Equal("O", words.myText.text);
+        Host.Run(0.1f);
+        Assert.Equal("Ow", words.myText.text);
+        Assert.False(O("dr_lips").GetComponent<Animator>().enabled);
+        Assert.False(O("checkup_scene").activeSelf);
+
+        Host.Run(2f);
+        Assert.True(O("checkup_scene").activeSelf);
+        Assert.False(O("mom_Story").activeSelf);
+        Host.Run(1f);
+        Assert.True(O("temp_button").GetComponent<Button>().enabled);
+    }
+}
