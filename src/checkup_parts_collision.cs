@@ -130,6 +130,7 @@ public class checkup_parts_collision : MonoBehaviour {
 			yield return new WaitForSeconds (0.2f);
 			GameObject.Find ("water_glass_icon").GetComponent<Animator> ().enabled = true;
 			GameObject.Find ("water_glass_icon").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("medicen_colider").GetComponent<BoxCollider> ().enabled = true;
 		}
 		// The water glass is matched through its "bottom_layer" child hitting the same medicine
 		// collider the tablet used.

@@ -410,7 +410,7 @@ public class stomac_operation_parts_collision : MonoBehaviour {
 			Destroy (GameObject.Find ("stomac_xray_icon").GetComponent<Drag1_stomac> ());
 			GameObject.Find ("stomac_xray_icon").GetComponent<BoxCollider> ().enabled = false;
 			// The cut collider is also the target of the picker step, so it is turned off here and
-			// must be enabled again elsewhere before the picker can hit it.
+			// switched on again where the picker is unlocked.
 			GameObject.Find ("stomac_cut_colider").GetComponent<BoxCollider> ().enabled = false;
 
 
@@ -458,6 +458,7 @@ public class stomac_operation_parts_collision : MonoBehaviour {
 			// before it is visible.
 			GameObject.Find ("tool_picker_icon").GetComponent<BoxCollider> ().enabled = true;
 			GameObject.Find ("tool_picker_icon").GetComponent<Animator> ().enabled = true;
+			GameObject.Find ("stomac_cut_colider").GetComponent<BoxCollider> ().enabled = true;
 		}
 
 
