@@ -213,7 +213,8 @@ public class brain_surgery_collision_script : MonoBehaviour
 			Destroy (GameObject.Find ("tablet").GetComponent<Drag1_brain> ());
 			GameObject.Find ("tablet").GetComponent<BoxCollider> ().enabled = false;
 			// This collider is shared with the water step, so it is disabled here during the
-			// tablet sequence and the water step disables it again.
+			// tablet sequence, switched on again when the water glass is unlocked, and the water
+			// step disables it again.
 			GameObject.Find ("medicen_colider").GetComponent<BoxCollider> ().enabled = false;
 			GameObject.Find ("open_for_eat_lips").GetComponent<SpriteRenderer> ().enabled = true;
 			// Open lips display briefly before the tablet moves to the mouth.
@@ -243,6 +244,7 @@ public class brain_surgery_collision_script : MonoBehaviour
 			// Water glass unlocks only after the tablet is eaten.
 			GameObject.Find ("water_glass_icon").GetComponent<Animator> ().enabled = true;
 			GameObject.Find ("water_glass_icon").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("medicen_colider").GetComponent<BoxCollider> ().enabled = true;
 		}
 		//for water glass
 		if ((col.gameObject.name == "bottom_layer") && this.gameObject.name == "medicen_colider") {

@@ -67,7 +67,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 
 				// Removing the drag component keeps the player from picking the clipper up again
 				// while it is tweened back to the tray.
-				Destroy(GameObject.Find ("hair_machine_icon").GetComponent<Drag1_stomac> ());
+				Destroy(GameObject.Find ("hair_machine_icon").GetComponent<Drag1_brain> ());
 				GameObject.Find ("hair_machine_icon").GetComponent<BoxCollider> ().enabled = false;
 				GameObject.Find ("hairs").GetComponent<BoxCollider> ().enabled = false;
 				// Rebind resets the icon's animated properties before the animator is turned off,
@@ -239,6 +239,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				yield return new WaitForSeconds (1f);
 				// Drag1_brain is added again because it was destroyed when drilling started.
 				GameObject.Find ("blender_icon").AddComponent<Drag1_brain> ();
+				GameObject.Find ("blender_icon").transform.Find ("blender_tool").gameObject.SetActive (true);
 				GameObject.Find ("blender_icon").GetComponent<Animator> ().enabled = true;
 				GameObject.Find ("blender_icon").GetComponent<BoxCollider> ().enabled = true;
 			}
@@ -295,6 +296,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("blender_icon"),iTween.Hash("Position", new Vector3(-0.23f,-4.23f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("blender_icon").AddComponent<Drag1_brain> ();
+				GameObject.Find ("blender_icon").transform.Find ("blender_tool").gameObject.SetActive (true);
 				GameObject.Find ("blender_icon").GetComponent<Animator> ().enabled = true;
 				GameObject.Find ("blender_icon").GetComponent<BoxCollider> ().enabled = true;
 			}
@@ -345,6 +347,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("blender_icon"),iTween.Hash("Position", new Vector3(-0.23f,-4.23f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("blender_icon").AddComponent<Drag1_brain> ();
+				GameObject.Find ("blender_icon").transform.Find ("blender_tool").gameObject.SetActive (true);
 				GameObject.Find ("blender_icon").GetComponent<Animator> ().enabled = true;
 				GameObject.Find ("blender_icon").GetComponent<BoxCollider> ().enabled = true;
 			}
@@ -397,6 +400,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("blender_icon"),iTween.Hash("Position", new Vector3(-0.23f,-4.23f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("blender_icon").AddComponent<Drag1_brain> ();
+				GameObject.Find ("blender_icon").transform.Find ("blender_tool").gameObject.SetActive (true);
 				GameObject.Find ("blender_icon").GetComponent<Animator> ().enabled = true;
 				GameObject.Find ("blender_icon").GetComponent<BoxCollider> ().enabled = true;
 			}
@@ -547,9 +551,9 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 			col.gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 			gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 
-			// The vein indicator is turned on again here; no shown code turns it off after this.
-			GameObject.Find ("vain_indicator").GetComponent<SpriteRenderer> ().enabled = true;
-			GameObject.Find ("vain_indicator").GetComponent<Animator> ().enabled = true;
+			// The vein is replaced, so its indicator goes off.
+			GameObject.Find ("vain_indicator").GetComponent<SpriteRenderer> ().enabled = false;
+			GameObject.Find ("vain_indicator").GetComponent<Animator> ().enabled = false;
 
 			GameObject.Find ("vain_replace").GetComponent<SpriteRenderer> ().enabled = true;
 
@@ -612,6 +616,11 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 			GameObject.Find ("nut2").GetComponent<BoxCollider> ().enabled = true;
 			GameObject.Find ("nut3").GetComponent<BoxCollider> ().enabled = true;
 			GameObject.Find ("nut4").GetComponent<BoxCollider> ().enabled = true;
+			// Drilling switched the holes off; the nuts go into them.
+			GameObject.Find ("hole1").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("hole2").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("hole3").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("hole4").GetComponent<BoxCollider> ().enabled = true;
 
 
 		}
@@ -818,6 +827,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("tray6"),iTween.Hash("Position", new Vector3(-2.14f,-3.38f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("main_cut_piece").GetComponent<BoxCollider> ().enabled = true;
+				GameObject.Find ("place_colider").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<Animator> ().enabled = true;
             }
@@ -856,6 +866,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("tray6"),iTween.Hash("Position", new Vector3(-2.14f,-3.38f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("main_cut_piece").GetComponent<BoxCollider> ().enabled = true;
+				GameObject.Find ("place_colider").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<Animator> ().enabled = true;
             }
@@ -892,6 +903,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("tray6"),iTween.Hash("Position", new Vector3(-2.14f,-3.38f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("main_cut_piece").GetComponent<BoxCollider> ().enabled = true;
+				GameObject.Find ("place_colider").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<Animator> ().enabled = true;
             }
@@ -928,6 +940,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find("tray6"),iTween.Hash("Position", new Vector3(-2.14f,-3.38f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);
 				GameObject.Find ("main_cut_piece").GetComponent<BoxCollider> ().enabled = true;
+				GameObject.Find ("place_colider").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().enabled = true;
 				GameObject.Find ("indicator1").GetComponent<Animator> ().enabled = true;
             }
@@ -988,7 +1001,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 
 
 
-				Destroy (col.gameObject.GetComponent<Drag1_brain> ());
+				Destroy (GameObject.Find ("stiches_icon").GetComponent<Drag1_brain> ());
 
 				iTween.MoveTo (GameObject.Find("stiches_icon"),iTween.Hash("Position", new Vector3(10.17f,-4.24f,0),"time",1f,"islocal",true,"easetype","linear"));
 				yield return new WaitForSeconds (1f);

@@ -66,9 +66,10 @@ public abstract class SceneTest
     /// Adds the scene script on an object of its own and fills its inspector fields: each object
     /// field with the object of the field's name, each sprite or particle list with blank ones.
     /// </summary>
-    protected T Script<T>() where T : MonoBehaviour, new()
+    protected T Script<T>(string objectName = null) where T : MonoBehaviour, new()
     {
-        var script = new GameObject(typeof(T).Name).AddComponent<T>();
+        Make(objectName ?? typeof(T).Name);
+        var script = O(objectName ?? typeof(T).Name).AddComponent<T>();
         foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (field.FieldType == typeof(GameObject))
