@@ -160,6 +160,7 @@ public class knee_surgery_collision_script : MonoBehaviour {
 			// the order pill, then water.
 			GameObject.Find("water_glass_icon").GetComponent<Animator> ().enabled = true;
 			GameObject.Find("water_glass_icon").GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find("medicen_colider").GetComponent<BoxCollider>().enabled = true;
         }
 
 
