@@ -45,8 +45,7 @@ public class Marker_Script_f : MonoBehaviour {
             // parent's transform makes local 2.9 reachable.
             if (transform.localPosition.x >= 2.9f) {
                 Debug.Log("hellooooooooooooooo");
-                // Stops the drag sound here because the mouse-up handler checks
-                // "marker_with_mask1", which never matches this object.
+                // Stops the drag sound here, as the mouse-up handler does on release.
                 GameObject.Find("marker_s").GetComponent<AudioSource>().Stop();
                 GameObject.Find("particle_1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("marker_icon").transform.localPosition = new Vector3(2.61f, 4.49f, 0f);
@@ -225,8 +224,7 @@ public class Marker_Script_f : MonoBehaviour {
 
 
 
-        // This name carries a trailing "1", unlike the drag and mouse-down checks.
-        if (gameObject.transform.name == "marker_with_mask1")
+        if (gameObject.transform.name == "marker_with_mask")
         {
 
             GameObject.Find("marker_s").GetComponent<AudioSource>().Stop();

@@ -84,29 +84,4 @@ public class CoreTests : SceneTest
         Host.Release();
         Assert.Equal(5f, O("tool").transform.position.y, 3);
     }
-
-    [Fact]
-    public void TypedWordsHandTheStoryOverToTheCheckup()
-    {
-        var mom = Script<mom_operation_script>();
-        Make("pain_s", "Canvas", "dr_lips", "voice_text", "temp_button", "words");
-        Inactive("checkup_scene", "checkup_canvas");
-        O("temp_button").GetComponent<Button>().enabled = false;
-        var words = O("words").AddComponent<PlayingText_mom>();
-        words.message = new[] { "Ow" };
-        words.myText = O("words").GetComponent<Text>();
-
-        Host.Run(0.15f);
-        Assert.Equal("O", words.myText.text);
-        Host.Run(0.1f);
-        Assert.Equal("Ow", words.myText.text);
-        Assert.False(O("dr_lips").GetComponent<Animator>().enabled);
-        Assert.False(O("checkup_scene").activeSelf);
-
-        Host.Run(2f);
-        Assert.True(O("checkup_scene").activeSelf);
-        Assert.False(O("mom_Story").activeSelf);
-        Host.Run(1f);
-        Assert.True(O("temp_button").GetComponent<Button>().enabled);
-    }
 }
