@@ -84,4 +84,51 @@ public class CoreTests : SceneTest
         Host.Release();
         Assert.Equal(5f, O("tool").transform.position.y, 3);
     }
+
+    [Fact]
+    public void InjectionIconShowsTheFirstAidPointOnlyWhileHeld()
+    {
+        Make("injection_icon", "injection_firstaid_indicator");
+        Add<Drag>("injection_icon");
+        O("injection_firstaid_indicator").GetComponent<BoxCollider>().enabled = false;
+
+        Host.Press(O("injection_icon"), new Vector3(0f, 0f, 0f));
+        Assert.True(Live("injection_firstaid_indicator"));
+        Assert.False(O("injection_icon").GetComponent<Animator>().enabled);
+        Host.Release();
+        Assert.False(Live("injection_firstaid_indicator"));
+        Assert.False(Shown("injection_firstaid_indicator"));
+    }
+
+    [Fact]
+    public void EachSceneStartsWithItsCountersAtZero()
+    {
+        GameManager.Instance.dots_counter = 100;
+        GameManager.Instance.black_layer_bool = true;
+        SceneManager.LoadScene("brain");
+        Assert.Equal(0, GameManager.Instance.dots_counter);
+        Assert.False(GameManager.Instance.black_layer_bool);
+    }
+
+    [Fact]
+    public void StrokeMovesOneWayAndFinishesOnlyAtItsEnd()
+    {
+        Make("marker_with_mask", "marker_s", "operation_indicator", "marker_icon/marker_tool", "line_mask",
+            "cutter_button", "cutter_icon", "line");
+        O("marker_with_mask").AddComponent<Marker_Script_stomac>();
+        O("cutter_button").GetComponent<Button>().enabled = false;
+
+        Host.Press(O("marker_with_mask"), new Vector3(0f, 0f, 0f));
+        Host.DragTo(new Vector3(0f, -0.5f, 0f));
+        Host.DragTo(new Vector3(0f, 3f, 0f));
+        Assert.Equal(-0.5f, O("marker_with_mask").transform.position.y, 3);
+        Assert.False(O("cutter_button").GetComponent<Button>().enabled);
+        Host.Release();
+        Assert.False(O("marker_s").GetComponent<AudioSource>().isPlaying);
+
+        Host.Press(O("marker_with_mask"), new Vector3(0f, 0f, 0f));
+        Host.DragTo(new Vector3(0f, -5f, 0f));
+        Assert.Equal(-0.82f, O("marker_with_mask").transform.position.y, 3);
+        Assert.True(O("cutter_button").GetComponent<Button>().enabled);
+    }
 }
