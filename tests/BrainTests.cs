@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -198,11 +197,6 @@ public class BrainTests : SceneTest
         Drop("bandage_icon", "bandage_png");
         Host.Run(1.5f);
 
-        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
-        brain.next_button_function();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
-        Host.Reset();
-        Script<brain_surgery_script>().back_func();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        NextAndBackLoadTheSelection<brain_surgery_script>(brain.next_button_function, script => script.back_func);
     }
 }

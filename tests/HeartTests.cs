@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -178,11 +177,6 @@ public class HeartTests : SceneTest
         Stroke("bandage_with_mask", Down);
         Host.Run(1.5f);
 
-        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
-        heart.next_button_function();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
-        Host.Reset();
-        Script<heart_surgery_script>().back_func();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        NextAndBackLoadTheSelection<heart_surgery_script>(heart.next_button_function, script => script.back_func);
     }
 }

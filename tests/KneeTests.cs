@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -151,11 +150,6 @@ public class KneeTests : SceneTest
         Drop("bandage_icon2", "bandag_png2");
         Host.Run(1.5f);
 
-        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
-        knee.next_button_function();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
-        Host.Reset();
-        Script<knee_surgery_script>().back_func();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        NextAndBackLoadTheSelection<knee_surgery_script>(knee.next_button_function, script => script.back_func);
     }
 }

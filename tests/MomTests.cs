@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -125,11 +124,6 @@ public class MomTests : SceneTest
         Stroke("bandage_with_mask", Right);
         Host.Run(1.5f);
 
-        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
-        mom.next_button_function();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
-        Host.Reset();
-        Script<mom_operation_script>().back_func();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        NextAndBackLoadTheSelection<mom_operation_script>(mom.next_button_function, script => script.back_func);
     }
 }

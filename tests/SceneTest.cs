@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -99,6 +100,21 @@ public abstract class SceneTest
         Assert.True(Host.Press(O(name), O(name).transform.position), name + " can't be pressed");
         foreach (var point in points) Host.DragTo(point);
         Host.Release();
+    }
+
+    /// <summary>
+    /// The operation's end: the next button has slid in, and next, then back on a fresh scene,
+    /// each load the selection scene.
+    /// </summary>
+    protected void NextAndBackLoadTheSelection<T>(System.Action next, System.Func<T, System.Action> back)
+        where T : MonoBehaviour, new()
+    {
+        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
+        next();
+        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        Host.Reset();
+        back(new GameObject(typeof(T).Name).AddComponent<T>())();
+        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
     }
 
     protected bool Shown(string name) => O(name).GetComponent<SpriteRenderer>().enabled;

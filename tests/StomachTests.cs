@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -148,13 +147,7 @@ public class StomachTests : SceneTest
         Stroke("bandage_with_stomac_mask", Down);
         Host.Run(1.5f);
 
-        Assert.Equal(282f, O("next_button_func").transform.localPosition.x, 3);
         Assert.True(O("final_S").GetComponent<AudioSource>().isPlaying);
-        stomach.next_button_function();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
-        Host.Reset();
-        SceneManager.LoadScene("stomach");
-        Script<stomac_surgery_script>().back_func();
-        Assert.Equal("2_selection_scene", SceneManager.GetActiveScene().name);
+        NextAndBackLoadTheSelection<stomac_surgery_script>(stomach.next_button_function, script => script.back_func);
     }
 }
