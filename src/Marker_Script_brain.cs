@@ -344,10 +344,9 @@ public class Marker_Script_brain : MonoBehaviour
 		}
 		if(gameObject.transform.name == "cutter_machine_mask3")
 		{
-			// Only moves left, clamped at -0.38. The step completes once the local x passes
-			// -0.116.
+			// Only moves left, clamped at -0.38, where the step completes.
 			transform.position = new Vector2(Mathf.Clamp (objPosition.x + offset.x, -0.38f,transform.position.x), transform.position.y);
-			if(transform.localPosition.x <= -0.116f)
+			if(transform.localPosition.x <= -0.38f)
 			{
 				
 				GameObject.Find("cutter_tool_s").GetComponent<AudioSource>().Stop();

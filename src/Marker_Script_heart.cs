@@ -47,8 +47,8 @@ using UnityEngine.UI;
          IEnumerator OnMouseDrag()
          {
         // Unity runs an IEnumerator OnMouseDrag as a coroutine, so each drag frame starts a fresh
-        // one. A stroke's waits can therefore overlap with later frames, but the tool's collider
-        // is turned off on completion, so no further drag frames reach it.
+        // one. A stroke's waits could therefore overlap with later frames, but the tool's collider
+        // is turned off on completion and each completion test checks it, so the block runs once.
         Vector3 mousePosition = new Vector3(Input.mousePosition.x,Input.mousePosition.y, distance);
         Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition);
         if (gameObject.transform.name == "marker_with_mask")
@@ -60,7 +60,7 @@ using UnityEngine.UI;
 
            GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
            GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y<= -0.23f)
+            if (transform.localPosition.y<= -0.23f && GetComponent<BoxCollider>().enabled)
             {
 
                 // OnMouseUp may not reach this tool once its collider is off, so the stroke sound
@@ -73,8 +73,8 @@ using UnityEngine.UI;
                 GameObject.Find("marker_icon").GetComponent<SpriteRenderer>().enabled = true;
 
                 GameObject.Find("marker_icon").transform.Find("marker_tool").gameObject.SetActive(false);
-                // Turning off the collider ends OnMouse events for this tool. That keeps the
-                // completion block from running again on the next drag frame.
+                // Turning off the collider keeps the completion block from running again on the
+                // next drag frame.
                 GameObject.Find("marker_with_mask").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("marker_with_mask").GetComponent<BoxCollider>().enabled = false;
 
@@ -99,7 +99,7 @@ using UnityEngine.UI;
             transform.position = new Vector2(transform.position.x, Mathf.Clamp(objPosition.y + offset.y, -0.42f, transform.position.y));
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y <= -0.41f)
+            if (transform.localPosition.y <= -0.41f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 
@@ -156,7 +156,7 @@ using UnityEngine.UI;
 
             GameObject.Find("leg_operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("leg_operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y <= -0.63f)
+            if (transform.localPosition.y <= -0.63f && GetComponent<BoxCollider>().enabled)
             {
                 GameObject.Find("marker_s").GetComponent<AudioSource>().Stop();
 
@@ -188,7 +188,7 @@ using UnityEngine.UI;
             GameObject.Find("leg_operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
             // The clamp floor and the finish check use the same value, -2.86. Changing one without
             // the other can make the stroke impossible to finish.
-            if (transform.localPosition.y <= -2.86f)
+            if (transform.localPosition.y <= -2.86f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
                 GameObject.Find("knife_s").GetComponent<AudioSource>().Stop();
@@ -240,7 +240,7 @@ using UnityEngine.UI;
 
             GameObject.Find("leg_operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("leg_operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y <= -1.30f)
+            if (transform.localPosition.y <= -1.30f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 
@@ -284,7 +284,7 @@ using UnityEngine.UI;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
             // The clamp allows -1.31 but the check tests -1.30. The stroke finishes just before
             // the tool hits the floor.
-            if (transform.localPosition.y <= -1.30f)
+            if (transform.localPosition.y <= -1.30f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 
@@ -328,7 +328,7 @@ using UnityEngine.UI;
 
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y <= -2.24f)
+            if (transform.localPosition.y <= -2.24f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 
@@ -358,7 +358,7 @@ using UnityEngine.UI;
 
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.y <= -1.37f)
+            if (transform.localPosition.y <= -1.37f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 

@@ -37,7 +37,8 @@ public class Marker_Script_knee : MonoBehaviour
 
     /// <summary>
     /// Unity runs OnMouseDrag as a coroutine every frame while the pointer is held, so a branch
-    /// that yields can be started again on later frames until its collider is disabled.
+    /// that yields could be started again on later frames; each completion test therefore checks
+    /// the collider that the completion disables.
     /// </summary>
     IEnumerator OnMouseDrag()
     {
@@ -56,14 +57,13 @@ public class Marker_Script_knee : MonoBehaviour
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
 
-            if (transform.localPosition.y<= -0.92f)
+            if (transform.localPosition.y<= -0.92f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
                 GameObject.Find("rubbing_s").GetComponent<AudioSource>().Stop();
                 GameObject.Find("cotton_tool").transform.localPosition = new Vector3(3.023f, 2.33f, 0);
                 GameObject.Find("cotton_tool").GetComponent<SpriteRenderer>().enabled = true;
-                // Disabling the collider here ends further drag calls, which keeps the finish
-                // sequence from starting twice.
+                // Disabling the collider here keeps the finish sequence from starting twice.
                 GameObject.Find("cottontool_with_mask").GetComponent<SpriteRenderer>().enabled = false;
                 GameObject.Find("cottontool_with_mask").GetComponent<BoxCollider>().enabled = false;
                 GameObject.Find("medicen_mask").GetComponent<SpriteMask>().enabled = false;
@@ -81,7 +81,7 @@ public class Marker_Script_knee : MonoBehaviour
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
 
-            if (transform.localPosition.y <=1.39f)
+            if (transform.localPosition.y <=1.39f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
                 GameObject.Find("knife_s").GetComponent<AudioSource>().Stop();
@@ -130,7 +130,7 @@ public class Marker_Script_knee : MonoBehaviour
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
 
-            if (transform.localPosition.y <=2.14f)
+            if (transform.localPosition.y <=2.14f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
 
@@ -166,7 +166,7 @@ public class Marker_Script_knee : MonoBehaviour
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
            
-            if (transform.localPosition.y <=0.53f)
+            if (transform.localPosition.y <=0.53f && GetComponent<BoxCollider>().enabled)
             {
                 Debug.Log("hellooooooooooooooo");
                 GameObject.Find("rubbing_s").GetComponent<AudioSource>().Stop();

@@ -54,7 +54,7 @@ public class Marker_Script_stomac : MonoBehaviour {
 
 			// Completion is tested on localPosition against the same value the world-space clamp
 			// stops at.
-			if (transform.localPosition.y <= -0.82f) {
+			if (transform.localPosition.y <= -0.82f && GetComponent<BoxCollider> ().enabled) {
 
 				Debug.Log ("hellooooooooooooooo");
 				// Snaps the icon to a fixed start pose so the tween always begins from the same
@@ -84,7 +84,7 @@ public class Marker_Script_stomac : MonoBehaviour {
 			GameObject.Find ("operation_indicator").GetComponent<Animator> ().enabled = false;
 			GameObject.Find ("operation_indicator").GetComponent<SpriteRenderer> ().enabled = false;
 
-			if (transform.localPosition.y <= -1.04f) {
+			if (transform.localPosition.y <= -1.04f && GetComponent<BoxCollider> ().enabled) {
 
 				Debug.Log ("hellooooooooooooooo");
 				GameObject.Find ("cutter_icon").transform.localPosition = new Vector3 (0.906f, 4.306f, 0);
@@ -133,7 +133,7 @@ public class Marker_Script_stomac : MonoBehaviour {
 			GameObject.Find ("operation_indicator2").GetComponent<SpriteRenderer> ().enabled = false;
 
 			if (transform.localPosition.y <= -0.56f) {
-				if (transform.localPosition.x >= 1.42f) {
+				if (transform.localPosition.x >= 1.42f && GetComponent<BoxCollider> ().enabled) {
 					Debug.Log ("hellooooooooooooooo");
 					GameObject.Find ("operation_indicator2").GetComponent<SpriteRenderer> ().enabled = false;
 					GameObject.Find ("operation_indicator2").GetComponent<Animator> ().enabled = false;
@@ -165,7 +165,7 @@ public class Marker_Script_stomac : MonoBehaviour {
 			GameObject.Find ("operation_indicator").GetComponent<Animator> ().enabled = false;
 			GameObject.Find ("operation_indicator").GetComponent<SpriteRenderer> ().enabled = false;
 
-			if (transform.localPosition.y <= -1.86f) {
+			if (transform.localPosition.y <= -1.86f && GetComponent<BoxCollider> ().enabled) {
 
 				Debug.Log ("hellooooooooooooooo");
 				GameObject.Find ("bandage_icon").transform.localPosition = new Vector3 (0.49f, 3.247f, 0);

@@ -43,7 +43,7 @@ public class Marker_Script_f : MonoBehaviour {
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
             // The clamp uses world x but this test uses local x, so the step only completes if the
             // parent's transform makes local 2.9 reachable.
-            if (transform.localPosition.x >= 2.9f) {
+            if (transform.localPosition.x >= 2.9f && GetComponent<BoxCollider>().enabled) {
                 Debug.Log("hellooooooooooooooo");
                 // Stops the drag sound here, as the mouse-up handler does on release.
                 GameObject.Find("marker_s").GetComponent<AudioSource>().Stop();
@@ -54,8 +54,8 @@ public class Marker_Script_f : MonoBehaviour {
                 // static icon that then tweens to its parked spot.
                 GameObject.Find("marker_icon").transform.Find("marker_tool").gameObject.SetActive(false);
                 GameObject.Find("marker_with_mask").GetComponent<SpriteRenderer>().enabled = false;
-                // Disabling the collider ends further drag events on this object, so the
-                // completion block runs once per reach of the end.
+                // The completion test checks this collider, so disabling it makes the block run
+                // once.
                 GameObject.Find("marker_with_mask").GetComponent<BoxCollider>().enabled = false;
                 iTween.MoveTo(GameObject.Find("marker_icon"), iTween.Hash("Position", new Vector3(-2.406f, 0.677f, 0f), "time", 1f, "islocal", true, "easetype", "linear"));
                 iTween.RotateTo(GameObject.Find("marker_icon"), iTween.Hash("Rotation", new Vector3(0f, 0f, -117f), "time", 1f, "islocal", true, "easetype", "linear"));
@@ -77,7 +77,7 @@ public class Marker_Script_f : MonoBehaviour {
 
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.x >= 2.9f) {
+            if (transform.localPosition.x >= 2.9f && GetComponent<BoxCollider>().enabled) {
                 Debug.Log("hellooooooooooooooo");
 
                 GameObject.Find("knife_s").GetComponent<AudioSource>().Stop();
@@ -132,7 +132,7 @@ public class Marker_Script_f : MonoBehaviour {
 
             GameObject.Find("operation_indicator").GetComponent<Animator>().enabled = false;
             GameObject.Find("operation_indicator").GetComponent<SpriteRenderer>().enabled = false;
-            if (transform.localPosition.x >= 2.39f) {
+            if (transform.localPosition.x >= 2.39f && GetComponent<BoxCollider>().enabled) {
                 Debug.Log("hellooooooooooooooo");
 
                 GameObject.Find("rubbing_s").GetComponent<AudioSource>().Stop();

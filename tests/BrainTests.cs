@@ -163,7 +163,10 @@ public class BrainTests : SceneTest
         Drop("grander_tool", "line_colider");
         Stroke("cutter_machine_mask1", Right);
         Stroke("cutter_machine_mask2", Down);
+        Stroke("cutter_machine_mask3", new Vector3(-0.2f, 0f, 0f));
+        Assert.False(O("cutter_machine_mask4").activeSelf);
         Stroke("cutter_machine_mask3", Left);
+        Assert.True(O("cutter_machine_mask4").activeSelf);
         Stroke("cutter_machine_mask4", Up);
         Host.Run(1f);
         Drop("bone_cut", "tray2");

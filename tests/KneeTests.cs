@@ -118,15 +118,18 @@ public class KneeTests : SceneTest
         Inactive("cutter_button", "movment_button", "microscope_show_innerview");
 
         Drop("cotton_tool", "line_colider");
-        Stroke("cottontool_with_mask", Down);
-        Host.Run(2.5f);
+        Hold("cottontool_with_mask", Down);
+        Host.Run(0.35f);
+        At("cotton_tool", 0.099f, 1.21f);
+        Host.Run(1f);
         Assert.True(O("cutter_button").activeSelf);
         knee.cutter_button_func();
         knee.cutter_button_sprite(1);
         Drop("cutter_tool", "cut_colider");
         Host.Run(1.5f);
-        Stroke("cutter_with_mask", Down);
-        Host.Run(6f);
+        Hold("cutter_with_mask", Down);
+        At("cutter_icon", 0.079f, -3.77f);
+        Host.Run(5f);
         Drop("microscope_tool", "micro_colider");
         Host.Run(4.5f);
         Assert.True(O("microscope_show_innerview").activeSelf);
@@ -142,8 +145,9 @@ public class KneeTests : SceneTest
         Assert.False(O("movment_button").activeSelf);
         Assert.False(O("microscope_show_innerview").activeSelf);
         Drop("knee_stiches_icon", "cut_colider");
-        Stroke("knee_sticher_drag", Down);
-        Host.Run(2.5f);
+        Hold("knee_sticher_drag", Down);
+        At("knee_stiches_icon", 5.58f, -3.92f);
+        Host.Run(1.5f);
         Drop("bandage_icon", "cut_colider");
         Stroke("bandage_with_mask", Down);
         Host.Run(3.5f);

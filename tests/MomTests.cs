@@ -103,12 +103,14 @@ public class MomTests : SceneTest
         Assert.True(O("marker_s").GetComponent<AudioSource>().isPlaying);
         Host.Release();
         Assert.False(O("marker_s").GetComponent<AudioSource>().isPlaying);
-        Stroke("marker_with_mask", Right);
+        Hold("marker_with_mask", Right);
+        At("marker_icon", -2.406f, 0.677f);
         mom.cutter_button_func();
         mom.cutter_button_sprite(1);
         Drop("cutter_tool", "line_colider");
         Host.Run(1.5f);
-        Stroke("cutter_with_mask", Right);
+        Hold("cutter_with_mask", Right);
+        At("cutter_icon", -0.868f, 0.587f);
         Drop("open_layer_icon", "open_layer_colider");
         Host.Run(2.5f);
         Drop("stiches_tool", "line_colider");
@@ -121,7 +123,8 @@ public class MomTests : SceneTest
         mom.bandage_button_sprite(1);
         Drop("bandage_icon", "line_colider");
         Host.Run(1.5f);
-        Stroke("bandage_with_mask", Right);
+        Hold("bandage_with_mask", Right);
+        At("bandage_icon", 1.97f, 0.66f);
         Host.Run(1.5f);
 
         NextAndBackLoadTheSelection<mom_operation_script>(mom.next_button_function, script => script.back_func);

@@ -103,6 +103,26 @@ public abstract class SceneTest
     }
 
     /// <summary>
+    /// A stroke whose pointer stays held at its end past the tool's one-second tweens, so the
+    /// drag reaches the finished tool again before release.
+    /// </summary>
+    protected void Hold(string name, Vector3 point)
+    {
+        Assert.True(Host.Press(O(name), O(name).transform.position), name + " can't be pressed");
+        Host.DragTo(point);
+        Host.Run(1.2f);
+        Host.DragTo(point);
+        Host.Release();
+    }
+
+    /// <summary>The object stands at the local point, where a step that ran again would have moved it away.</summary>
+    protected void At(string name, float x, float y)
+    {
+        Assert.Equal(x, O(name).transform.localPosition.x, 3);
+        Assert.Equal(y, O(name).transform.localPosition.y, 3);
+    }
+
+    /// <summary>
     /// The operation's end: the next button has slid in, and next, then back on a fresh scene,
     /// each load the selection scene.
     /// </summary>

@@ -119,16 +119,19 @@ public class StomachTests : SceneTest
         stomach.marker_button_sprite(2);
         Drop("marker_tool", "line_colider");
         Host.Run(1.5f);
-        Stroke("marker_with_mask", Down);
+        Hold("marker_with_mask", Down);
+        At("marker_icon", -2.737f, 0.866f);
         stomach.cutter_button_func();
         stomach.cutter_button_sprite(2);
         Drop("cutter_tool", "line_colider");
         Host.Run(1.5f);
-        Stroke("cutter_with_mask", Down);
-        Host.Run(4f);
+        Hold("cutter_with_mask", Down);
+        At("cutter_icon", -1.218f, 0.793f);
+        Host.Run(3f);
         Drop("cutter_tool2", "stomac_colider");
-        Stroke("cutter_with_stomac_mask", Down);
-        Host.Run(1.5f);
+        Hold("cutter_with_stomac_mask", Down);
+        At("cutter_icon2", -1.218f, 0.793f);
+        Host.Run(0.5f);
         Drop("stomac_xray_tool", "stomac_cut_colider");
         Host.Run(4.5f);
         Drop("tool_picker_tool", "stomac_cut_colider");
@@ -144,7 +147,8 @@ public class StomachTests : SceneTest
         stomach.bandage_button_func();
         stomach.bandage_button_sprite(2);
         Drop("bandage_icon", "line_colider");
-        Stroke("bandage_with_stomac_mask", Down);
+        Hold("bandage_with_stomac_mask", Down);
+        At("bandage_icon", 2.578f, 0.688f);
         Host.Run(1.5f);
 
         Assert.True(O("final_S").GetComponent<AudioSource>().isPlaying);
