@@ -416,7 +416,7 @@ using UnityEngine.UI;
 
         iTween.MoveTo(GameObject.Find("cotton_tool"), iTween.Hash("Position", new Vector3(0.24f, 3.05f, 0), "time", 0.5f, "islocal", true, "easetype", "linear"));
         yield return new WaitForSeconds(0.5f);
-        iTween.RotateTo(GameObject.Find("cotton_tool"), iTween.Hash("Position", new Vector3(0, 0, 0), "time", 0.5f, "islocal", true, "easetype", "linear"));
+        iTween.RotateTo(GameObject.Find("cotton_tool"), iTween.Hash("Rotation", new Vector3(0, 0, 0), "time", 0.5f, "islocal", true, "easetype", "linear"));
 
         // A short pause so the rotation has started before the final slide begins.
         yield return new WaitForSeconds(0.1f);

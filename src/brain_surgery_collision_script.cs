@@ -5,6 +5,8 @@ using UnityEngine;
 
 public class brain_surgery_collision_script : MonoBehaviour
 {
+	// Counts the tissue's contacts, so an exit's timer can tell that a later wipe has begun.
+	int tissue_contacts;
 	// Use this for initialization
 	void Start ()
 	{
@@ -24,6 +26,7 @@ public class brain_surgery_collision_script : MonoBehaviour
 	{
 		if (col.gameObject.tag == "tissue_paper" && this.gameObject.tag == "blood_layer") {
 			Debug.Log ("gatter kamina hy");
+			tissue_contacts++;
 			GameObject.Find ("rubbing_s").GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("inner_ambulance_boy_lipsd").GetComponent<SpriteRenderer> ().enabled = true;
 			GameObject.Find ("inner_ambulance_boy_sad_lips").GetComponent<SpriteRenderer> ().enabled = false;
@@ -288,16 +291,19 @@ public class brain_surgery_collision_script : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Also a coroutine: after the tissue leaves, sad lips return four seconds later unless another
-	/// contact switches them back.
+	/// Also a coroutine: after the tissue leaves, sad lips return four seconds later unless the
+	/// tissue has touched again in the meantime.
 	/// </summary>
 	IEnumerator OnTriggerExit(Collider col)
 	{
 		if (col.gameObject.tag == "tissue_paper" && this.gameObject.tag == "blood_layer") 
 			{
-			// Each exit starts its own timer, so one from an earlier wipe can reset the lips
-			// during a later wipe.
+			// Each exit starts its own timer; one from an earlier wipe leaves the lips alone once
+			// a later wipe has begun.
+			int contacts = tissue_contacts;
 			yield return new WaitForSeconds (4f);
+			if (contacts != tissue_contacts)
+				yield break;
 			GameObject.Find ("inner_ambulance_boy_lipsd").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("inner_ambulance_boy_sad_lips").GetComponent<SpriteRenderer> ().enabled = true;
 			}

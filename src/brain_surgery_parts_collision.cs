@@ -224,6 +224,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 			// 0.1 s to show drilling. That loop is never stopped here; a later MoveTo on the same
 			// object is what replaces it.
 			GameObject.Find ("blender_icon").transform.localPosition = new Vector3 (-0.265f, 3.359f);
+			GameObject.Find ("blender_icon").transform.localScale = new Vector3(1, 1, 1);
 			iTween.MoveTo (GameObject.Find("blender_icon"),iTween.Hash("Position", new Vector3(-0.403f,3.291f,0),"time",0.1f,"islocal",true,"looptype",iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
 			GameObject.Find ("hole1_mask").GetComponent<SpriteMask> ().enabled = true;
 			GameObject.Find ("drill_s").GetComponent<AudioSource> ().Play ();
@@ -333,6 +334,7 @@ public class brain_surgery_parts_collision : MonoBehaviour {
 			GameObject.Find ("hole3_indicator").GetComponent<Animator> ().enabled = false;
 
 			GameObject.Find ("blender_icon").transform.localPosition = new Vector3 (-0.205f, 1.845f);
+			GameObject.Find ("blender_icon").transform.localScale = new Vector3(1, 1, 1);
 			iTween.MoveTo (GameObject.Find("blender_icon"),iTween.Hash("Position", new Vector3(-0.302f,1.839f,0),"time",0.1f,"islocal",true,"looptype",iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
 			GameObject.Find ("hole3_mask").GetComponent<SpriteMask> ().enabled = true;
 			iTween.ScaleTo (GameObject.Find("hole3"),iTween.Hash("Scale",new Vector3(1f,1f,1f),"time",2f,"islocal",true,"easetype",iTween.EaseType.linear));

@@ -119,7 +119,7 @@ public class heart_surgery_script : MonoBehaviour {
 	/// </summary>
 	IEnumerator provide_oxygen(){
 		yield return new WaitForSeconds (7f);
-		GameObject.Find ("scale_layer").GetComponent<Animator> ().enabled = true;
+		GameObject.Find ("scale_layer").GetComponent<Animator> ().enabled = false;
 		yield return new WaitForSeconds (2f);
 
 		GameObject.Find ("mask_particle").GetComponent<ParticleSystem> ().Stop();

@@ -26,7 +26,7 @@ public class knee_surgery_collision_script : MonoBehaviour {
 	/// </summary>
 	void Update ()
     {
-        if (GameManager.Instance.knee_xray_bool == true)
+        if (GameManager.Instance.knee_xray_bool == true && this.gameObject.name == "xray_colider")
         {
                 GameObject.Find("bone").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("bone").GetComponent<SpriteRenderer>().color.a + 0.0005f);
                 // The bone fades in by 0.0005 alpha per frame, so a full reveal from 0 takes 2000

@@ -25,7 +25,7 @@ public class mom_checkup_parts_collision : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        if (GameManager.Instance.mom_ultrasound_bool) {
+        if (GameManager.Instance.mom_ultrasound_bool && gameObject.name == "ultrasound_colider") {
             // Alpha rises 0.0005 per frame with no time scaling, so going from 0 to 1 takes 2000
             // frames, about 33 s at 60 fps. It only advances while the flag is set, which happens
             // while the probe stays inside the collider.
@@ -58,7 +58,7 @@ public class mom_checkup_parts_collision : MonoBehaviour {
             }
         }
 
-        if (GameManager.Instance.black_layer_bool)
+        if (GameManager.Instance.black_layer_bool && gameObject.name == "ultrasound_colider")
         {
             // Black layer alpha rises 0.005 per frame, so 200 frames (about 3.3 s at 60 fps) to go
             // opaque before the scenes swap.

@@ -82,7 +82,7 @@ public class KneeTests : SceneTest
         Host.Part(O("xray_tool"), O("xray_colider"));
         Assert.Equal(0f, O("bone").GetComponent<SpriteRenderer>().color.a);
         Drop("xray_tool", "xray_colider");
-        Host.Run(15f);
+        Host.Run(41f);
         Assert.True(O("light_button").GetComponent<Button>().enabled);
         knee.light_on_func();
         Host.Run(5f);

@@ -63,7 +63,7 @@ public class MomTests : SceneTest
         Host.Part(O("ultrasound_tool"), O("ultrasound_colider"));
         Assert.Equal(0f, O("baby").GetComponent<SpriteRenderer>().color.a);
         Drop("ultrasound_tool", "ultrasound_colider");
-        Host.Run(15f);
+        Host.Run(45f);
 
         Assert.False(O("ultrasound_machine").activeSelf);
         Assert.True(O("operation_scene").activeSelf);
